@@ -40,7 +40,7 @@ namespace ASP
 
 		private void Application_Error(Object sender, EventArgs e)
 		{
-			Exception origexc = ((global::System.Web.HttpServerUtility)Server).GetLastError() ;
+			Exception origexc = Server.GetLastError() ;
 			Console.WriteLine("APPLICATION ERROR: " + origexc) ;
 		}
 		
